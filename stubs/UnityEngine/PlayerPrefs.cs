@@ -9,7 +9,7 @@ namespace UnityEngine
 {
     public static class PlayerPrefs
     {
-        const string File = "PlayerPrefs.txt";
+        const string FileName = "PlayerPrefs.txt";
         static Dictionary<string, object> prefs;
 
         static Dictionary<string, object> Prefs => prefs ??= Load();
@@ -32,7 +32,7 @@ namespace UnityEngine
 
         public static void Save()
         {
-            System.IO.File.WriteAllLines(File, Prefs.Select(p => $"{Kind(p.Value)}\t{p.Key}\t{string.Format(CultureInfo.InvariantCulture, "{0}", p.Value)}"));
+            File.WriteAllLines(FileName, Prefs.Select(p => $"{Kind(p.Value)}\t{p.Key}\t{string.Format(CultureInfo.InvariantCulture, "{0}", p.Value)}"));
         }
 
         static char Kind(object value) => value is int ? 'I' : value is float ? 'F' : 'S';
@@ -40,7 +40,7 @@ namespace UnityEngine
         static Dictionary<string, object> Load()
         {
             var loaded = new Dictionary<string, object>();
-            foreach (string[] line in System.IO.File.Exists(File) ? System.IO.File.ReadAllLines(File).Select(l => l.Split('\t', 3)) : new string[0][])
+            foreach (string[] line in File.Exists(FileName) ? File.ReadAllLines(FileName).Select(l => l.Split('\t', 3)) : new string[0][])
             {
                 loaded[line[1]] = line[0] == "I" ? int.Parse(line[2]) : line[0] == "F" ? float.Parse(line[2], CultureInfo.InvariantCulture) : line[2];
             }
