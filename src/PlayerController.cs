@@ -154,7 +154,7 @@ public class PlayerController : MonoBehaviour
 
 	void OnTriggerEnter(Collider col)
 	{
-		if (col.gameObject.tag == "Enemy")
+		if (col.gameObject.tag == "Enemy" && !isDead)
 		{
 			Vector3 vec = transform.position;
 			isDead = true;
@@ -176,7 +176,7 @@ public class PlayerController : MonoBehaviour
 			StartCoroutine(waitASecond("GameOver"));
 		}
 
-		else if (col.gameObject.tag == "Finish")
+		else if (col.gameObject.tag == "Finish" && !isDead)
 		{
 			Vector3 vec = transform.position;
 			isDead = true;

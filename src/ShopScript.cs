@@ -401,8 +401,14 @@ public class ShopScript : MonoBehaviour
             {
                 // Reached when the rolled dog is already owned or the roll was 100. Nothing is
                 // spent here, and the next frame rolls again as long as money is still at least
-                // 100.
-                again = true;
+                // 100 and some dog from Dog2 to Dog12 is still unowned.
+                for (int i = 2; i <= 12; i++)
+                {
+                    if (PlayerPrefs.GetInt("dog" + i + "B") == 0)
+                    {
+                        again = true;
+                    }
+                }
             }
         }
     }

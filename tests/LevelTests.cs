@@ -57,10 +57,16 @@ public class LevelTests : GameTest
         Engine.Run(0.2f);
         Assert.Null(Object.FindObjectOfType<PlayerController>());
 
-        Load<PlayerController>("Level1");
+        // A dead dog that still runs into the finish neither completes the level nor unlocks the next.
+        player = Load<PlayerController>("Level1");
+        GameObject.Find("Finish").transform.position = new Vector3(0, 5, 10);
         printed = Printed(() => StepUntil(() => PlayerPrefs.GetInt("DeadCount") != 3));
         Assert.Equal(4, PlayerPrefs.GetInt("DeadCount"));
         Assert.DoesNotContain("interstitial ad", printed);
+        Engine.Run(1.5f);
+        Assert.Null(GameObject.Find("FinishParticle(Clone)"));
+        Assert.False(player.complete.activeSelf);
+        Assert.Equal(0, PlayerPrefs.GetInt("Level2"));
     }
 
     [Fact]
