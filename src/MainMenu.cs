@@ -9,7 +9,7 @@ public class MainMenu : MonoBehaviour
 	public Toggle muteMusic;
 	public Slider backgroundSlider;
 	AudioSource audio;
-	int firstRun = 9;
+	int firstRun;
 
 	void Start()
 	{
