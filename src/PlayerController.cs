@@ -156,12 +156,11 @@ public class PlayerController : MonoBehaviour
 	{
 		if (col.gameObject.tag == "Enemy" && !isDead)
 		{
-			Vector3 vec = transform.position;
 			isDead = true;
 			// The object is destroyed after 1.2 s, so the 1 s wait in waitASecond must stay
 			// shorter or the coroutine stops with it and no panel appears.
 			Destroy(gameObject, 1.2f);
-			Instantiate(deadParticle, vec, Quaternion.identity);
+			Instantiate(deadParticle, transform.position, Quaternion.identity);
 			int deadCount = PlayerPrefs.GetInt("DeadCount");
 			deadCount++;
 			PlayerPrefs.SetInt("DeadCount", deadCount);
@@ -178,18 +177,16 @@ public class PlayerController : MonoBehaviour
 
 		else if (col.gameObject.tag == "Finish" && !isDead)
 		{
-			Vector3 vec = transform.position;
 			isDead = true;
 			Destroy(gameObject, 1.2f);
-			Instantiate(finishParticle, vec, Quaternion.identity);
+			Instantiate(finishParticle, transform.position, Quaternion.identity);
 			StartCoroutine(waitASecond("Complete"));
 		}
 
 		else if (col.gameObject.tag == "PointOne")
 		{
-			Vector3 vec = transform.position;
 			Destroy(col.gameObject);
-			Instantiate(pointParticle, vec, Quaternion.identity);
+			Instantiate(pointParticle, transform.position, Quaternion.identity);
 			int Money = PlayerPrefs.GetInt("Money");
 			Money++;
 			PlayerPrefs.SetInt("Money", Money);
