@@ -92,9 +92,9 @@ public class ShopScript : MonoBehaviour
 
         // An unset key or any name outside Dog1 to Dog12 matches none of the branches below. In
         // that case every marker stays as it was set in the scene.
-        string s = PlayerPrefs.GetString("Dog");
+        string selectedDog = PlayerPrefs.GetString("Dog");
 
-        if (s == "Dog1")
+        if (selectedDog == "Dog1")
         {
             // Exactly one marker is left active, the one at the index of the saved dog.
             useImage[0].gameObject.SetActive(true);
@@ -110,7 +110,7 @@ public class ShopScript : MonoBehaviour
             useImage[10].gameObject.SetActive(false);
             useImage[11].gameObject.SetActive(false);
         }
-        else if (s == "Dog2")
+        else if (selectedDog == "Dog2")
         {
             useImage[0].gameObject.SetActive(false);
             useImage[1].gameObject.SetActive(true);
@@ -125,7 +125,7 @@ public class ShopScript : MonoBehaviour
             useImage[10].gameObject.SetActive(false);
             useImage[11].gameObject.SetActive(false);
         }
-        else if (s == "Dog3")
+        else if (selectedDog == "Dog3")
         {
             useImage[0].gameObject.SetActive(false);
             useImage[1].gameObject.SetActive(false);
@@ -140,7 +140,7 @@ public class ShopScript : MonoBehaviour
             useImage[10].gameObject.SetActive(false);
             useImage[11].gameObject.SetActive(false);
         }
-        else if (s == "Dog4")
+        else if (selectedDog == "Dog4")
         {
             useImage[0].gameObject.SetActive(false);
             useImage[1].gameObject.SetActive(false);
@@ -155,7 +155,7 @@ public class ShopScript : MonoBehaviour
             useImage[10].gameObject.SetActive(false);
             useImage[11].gameObject.SetActive(false);
         }
-        else if (s == "Dog5")
+        else if (selectedDog == "Dog5")
         {
             useImage[0].gameObject.SetActive(false);
             useImage[1].gameObject.SetActive(false);
@@ -170,7 +170,7 @@ public class ShopScript : MonoBehaviour
             useImage[10].gameObject.SetActive(false);
             useImage[11].gameObject.SetActive(false);
         }
-        else if (s == "Dog6")
+        else if (selectedDog == "Dog6")
         {
             useImage[0].gameObject.SetActive(false);
             useImage[1].gameObject.SetActive(false);
@@ -185,7 +185,7 @@ public class ShopScript : MonoBehaviour
             useImage[10].gameObject.SetActive(false);
             useImage[11].gameObject.SetActive(false);
         }
-        else if (s == "Dog7")
+        else if (selectedDog == "Dog7")
         {
             useImage[0].gameObject.SetActive(false);
             useImage[1].gameObject.SetActive(false);
@@ -200,7 +200,7 @@ public class ShopScript : MonoBehaviour
             useImage[10].gameObject.SetActive(false);
             useImage[11].gameObject.SetActive(false);
         }
-        else if (s == "Dog8")
+        else if (selectedDog == "Dog8")
         {
             useImage[0].gameObject.SetActive(false);
             useImage[1].gameObject.SetActive(false);
@@ -215,7 +215,7 @@ public class ShopScript : MonoBehaviour
             useImage[10].gameObject.SetActive(false);
             useImage[11].gameObject.SetActive(false);
         }
-        else if (s == "Dog9")
+        else if (selectedDog == "Dog9")
         {
             useImage[0].gameObject.SetActive(false);
             useImage[1].gameObject.SetActive(false);
@@ -230,7 +230,7 @@ public class ShopScript : MonoBehaviour
             useImage[10].gameObject.SetActive(false);
             useImage[11].gameObject.SetActive(false);
         }
-        else if (s == "Dog10")
+        else if (selectedDog == "Dog10")
         {
             useImage[0].gameObject.SetActive(false);
             useImage[1].gameObject.SetActive(false);
@@ -245,7 +245,7 @@ public class ShopScript : MonoBehaviour
             useImage[10].gameObject.SetActive(false);
             useImage[11].gameObject.SetActive(false);
         }
-        else if (s == "Dog11")
+        else if (selectedDog == "Dog11")
         {
             useImage[0].gameObject.SetActive(false);
             useImage[1].gameObject.SetActive(false);
@@ -260,7 +260,7 @@ public class ShopScript : MonoBehaviour
             useImage[10].gameObject.SetActive(true);
             useImage[11].gameObject.SetActive(false);
         }
-        else if (s == "Dog12")
+        else if (selectedDog == "Dog12")
         {
             useImage[0].gameObject.SetActive(false);
             useImage[1].gameObject.SetActive(false);
